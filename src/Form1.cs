@@ -869,8 +869,8 @@ namespace BahagonArmee
 
 		private void menuItemUndoDef_Click(object sender, System.EventArgs e)
 		{
-			// valPrecDef starts at 1 and is set back to 1 by reset, so 1 means there is nothing to
-			// undo.
+			// valPrecDef starts at 1 and is set back to 1 by reset and by an undo, so 1 means there is
+			// nothing to undo.
 			if(valPrecDef != 1)
 			{
 				valTotDef = valPrecDef;
@@ -878,13 +878,14 @@ namespace BahagonArmee
 				totADef -= preADef;
 				totMDef -= preMDef;
 				totVDef -= preVDef;
+				valPrecDef = 1;
 			}
 		}
 
 		private void menuItemUndoAtt_Click(object sender, System.EventArgs e)
 		{
-			// valPrecAtt starts at 1 and is set back to 1 by reset, so 1 means there is nothing to
-			// undo.
+			// valPrecAtt starts at 1 and is set back to 1 by reset and by an undo, so 1 means there is
+			// nothing to undo.
 			if(valPrecAtt != 1)
 			{
 				valTotAtt = valPrecAtt;
@@ -892,6 +893,7 @@ namespace BahagonArmee
 				totAAtt -= preAAtt;
 				totMAtt -= preMAtt;
 				totVAtt -= preVAtt;
+				valPrecAtt = 1;
 			}
 		}
 

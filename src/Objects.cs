@@ -110,6 +110,7 @@ namespace BahagonArmee
 			combo.Items.Add("Nains");
 			combo.Items.Add("Petites Gens");
 			combo.Items.Add("Goblins");
+			combo.EndUpdate();
 		}
 	}
 }
