@@ -918,10 +918,10 @@ namespace BahagonArmee
 		private void MyFuckingBidouille()
 		{
 			// Undoes the factor of the bonus recorded in _ancienType (0 none, 1 = 1.04, 2 = 1.06,
-			// 3 = 1.08) on the defence totals, so the next bonus applies to the raw values instead
-			// of stacking. Example: 1000 under Palissade shows 1040; switching to Mur divides back
-			// to 1000, then multiplies to 1060. Each step rounds through an int, so repeated
-			// switching can drift by a unit.
+			// 3 = 1.08) on the defence totals and on the entry kept for undo, so the next bonus
+			// applies to the raw values instead of stacking. Example: 1000 under Palissade shows
+			// 1040; switching to Mur divides back to 1000, then multiplies to 1060. Each step rounds
+			// through an int, so repeated switching can drift by a unit.
 			double valeur = Convert.ToInt32(ValeurTotaleDef.Text);
 			switch(_ancienType)
 			{
@@ -930,19 +930,32 @@ namespace BahagonArmee
 								totMDef	/=1.04;
 								totVDef	/=1.04;
 								valeur	/=1.04;
+								valPrecDef = Convert.ToInt32(valPrecDef/1.04);
+								preADef	/=1.04;
+								preMDef	/=1.04;
+								preVDef	/=1.04;
 								break;
 				case 2:		    totADef /=1.06;	
 								totMDef	/=1.06;
 								totVDef	/=1.06;
 								valeur	/=1.06;
+								valPrecDef = Convert.ToInt32(valPrecDef/1.06);
+								preADef	/=1.06;
+								preMDef	/=1.06;
+								preVDef	/=1.06;
 								break;
 				case 3:			totADef /=1.08;	
 								totMDef	/=1.08;
 								totVDef	/=1.08;
 								valeur	/=1.08;
+								valPrecDef = Convert.ToInt32(valPrecDef/1.08);
+								preADef	/=1.08;
+								preMDef	/=1.08;
+								preVDef	/=1.08;
 								break;
 			}
 			ValeurTotaleDef.Text = Convert.ToString(Convert.ToInt32(valeur));
+			valTotDef = Convert.ToInt32(ValeurTotaleDef.Text);
 		}
 
 		private void menuItemAucune_Click(object sender, System.EventArgs e)
@@ -954,8 +967,10 @@ namespace BahagonArmee
 			menuItemMur.Checked = false;
 			menuItemPalissade.Checked = false;
 			menuItemRempart.Checked = false;
-			// Recorded last so the next bonus change divides by the factor applied here.
+			// Recorded after the division so the next bonus change divides by the factor applied
+			// here.
 			_ancienType = 0;
+			calculDefBox_TextChanged(tabBoxDef[0],e);
 		}
 
 		private void menuItemPalissade_Click(object sender, System.EventArgs e)
@@ -964,15 +979,21 @@ namespace BahagonArmee
 			totADef*=1.04;
 			totMDef*=1.04;
 			totVDef*=1.04;
+			valPrecDef = Convert.ToInt32(valPrecDef*1.04);
+			preADef*=1.04;
+			preMDef*=1.04;
+			preVDef*=1.04;
 			// Applies the new factor to the displayed total after it has been brought back to its
 			// raw value above.
 			ValeurTotaleDef.Text = Convert.ToString(Convert.ToInt32((Convert.ToInt32(ValeurTotaleDef.Text)*1.04)));
+			valTotDef = Convert.ToInt32(ValeurTotaleDef.Text);
 			menuItemAucune.Checked = false;
 			menuItemMur.Checked = false;
 			menuItemPalissade.Checked = true;
 			menuItemRempart.Checked = false;
 			// 1 tells the next bonus change to divide by 1.04.
 			_ancienType = 1;
+			calculDefBox_TextChanged(tabBoxDef[0],e);
 		}
 
 		private void menuItemMur_Click(object sender, System.EventArgs e)
@@ -981,13 +1002,19 @@ namespace BahagonArmee
 			totADef*=1.06;
 			totMDef*=1.06;
 			totVDef*=1.06;
+			valPrecDef = Convert.ToInt32(valPrecDef*1.06);
+			preADef*=1.06;
+			preMDef*=1.06;
+			preVDef*=1.06;
 			ValeurTotaleDef.Text = Convert.ToString(Convert.ToInt32((Convert.ToInt32(ValeurTotaleDef.Text)*1.06)));
+			valTotDef = Convert.ToInt32(ValeurTotaleDef.Text);
 			menuItemAucune.Checked = false;
 			menuItemMur.Checked = true;
 			menuItemPalissade.Checked = false;
 			menuItemRempart.Checked = false;
 			// 2 tells the next bonus change to divide by 1.06.
 			_ancienType = 2; 
+			calculDefBox_TextChanged(tabBoxDef[0],e);
 		}
 
 		private void menuItemRempart_Click(object sender, System.EventArgs e)
@@ -996,13 +1023,19 @@ namespace BahagonArmee
 			totADef*=1.08;
 			totMDef*=1.08;
 			totVDef*=1.08;
+			valPrecDef = Convert.ToInt32(valPrecDef*1.08);
+			preADef*=1.08;
+			preMDef*=1.08;
+			preVDef*=1.08;
 			ValeurTotaleDef.Text = Convert.ToString(Convert.ToInt32((Convert.ToInt32(ValeurTotaleDef.Text)*1.08)));
+			valTotDef = Convert.ToInt32(ValeurTotaleDef.Text);
 			menuItemAucune.Checked = false;
 			menuItemMur.Checked = false;
 			menuItemPalissade.Checked = false;
 			menuItemRempart.Checked = true;
 			// 3 tells the next bonus change to divide by 1.08.
 			_ancienType = 3;
+			calculDefBox_TextChanged(tabBoxDef[0],e);
 		}
 
 

@@ -165,6 +165,16 @@ namespace BahagonArmee.Tests
 			Assert.AreEqual("1040", Texte("ValeurTotaleDef"));
 			Saisir("tabBoxDef", 11, "25");
 			Assert.AreEqual("1040", Texte("ValeurDef"));
+			// L'entrée en cours suit le bonus, et le total enregistré ensuite garde le bonus.
+			Cliquer("menuItemRempart");
+			Assert.AreEqual("1080", Texte("ValeurDef"));
+			Cliquer("buttonSaveDef");
+			Assert.AreEqual("2160", Texte("ValeurTotaleDef"));
+			// Annuler après un changement de bonus retire l'entrée sous le bonus coché.
+			Cliquer("menuItemAucune");
+			Cliquer("menuItemUndoDef");
+			Cliquer("menuItem9");
+			StringAssert.StartsWith("Résultat de la comparaison|Puissance défensive = 1000\nArchers = 0\nMélée = 0\nVolant = 1000", (string)Dialogues.vus[0]);
 		}
 
 		void DeuxArmees()

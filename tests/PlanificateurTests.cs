@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -50,6 +51,14 @@ namespace BahagonArmee.Tests
 		{
 			ListBox races = (ListBox)Champ("listBoxRaces");
 			Assert.AreEqual(12, races.Items.Count);
+			// Les races s'affichent : la ligne de la première porte de l'encre.
+			Bitmap image = new Bitmap(races.Width, races.Height);
+			races.DrawToBitmap(image, new Rectangle(0, 0, races.Width, races.Height));
+			int encre = 0;
+			for(int x = 0; x < image.Width; x++)
+				if(image.GetPixel(x, races.ItemHeight / 2 + 2).GetBrightness() < 0.5)
+					encre++;
+			Assert.Greater(encre, 0);
 			races.SetSelected(races.Items.IndexOf("Orcs"), true);
 			races.SetSelected(races.Items.IndexOf("Nains"), true);
 			races.SetSelected(races.Items.IndexOf("Elfes de Bois"), true);
