@@ -915,7 +915,7 @@ namespace BahagonArmee
 			m.Show();
 		}
 
-		private void MyFuckingBidouille()
+		private void retirerBonus()
 		{
 			// Undoes the factor of the bonus recorded in _ancienType (0 none, 1 = 1.04, 2 = 1.06,
 			// 3 = 1.08) on the defence totals and on the entry kept for undo, so the next bonus
@@ -962,7 +962,7 @@ namespace BahagonArmee
 		{
 			// Must run before the flags and _ancienType change, since it reads _ancienType to know
 			// which factor to remove.
-			MyFuckingBidouille();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
+			retirerBonus();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
 			menuItemAucune.Checked = true;
 			menuItemMur.Checked = false;
 			menuItemPalissade.Checked = false;
@@ -975,7 +975,7 @@ namespace BahagonArmee
 
 		private void menuItemPalissade_Click(object sender, System.EventArgs e)
 		{
-			MyFuckingBidouille();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
+			retirerBonus();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
 			totADef*=1.04;
 			totMDef*=1.04;
 			totVDef*=1.04;
@@ -998,7 +998,7 @@ namespace BahagonArmee
 
 		private void menuItemMur_Click(object sender, System.EventArgs e)
 		{
-			MyFuckingBidouille();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
+			retirerBonus();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
 			totADef*=1.06;
 			totMDef*=1.06;
 			totVDef*=1.06;
@@ -1019,7 +1019,7 @@ namespace BahagonArmee
 
 		private void menuItemRempart_Click(object sender, System.EventArgs e)
 		{
-			MyFuckingBidouille();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
+			retirerBonus();	//Un peu sale mais indispensable, le but de cette fonction est de nettoyer la variable totA/M/V
 			totADef*=1.08;
 			totMDef*=1.08;
 			totVDef*=1.08;
