@@ -84,33 +84,33 @@ namespace BahagonArmee
 
 		public ListBox creerListBox(int x, int y)
 		{
-			ListBox cb= new ListBox();
-			cb.Size= new Size(432,308);
-			cb.Location=new Point(x,y);
+			ListBox liste= new ListBox();
+			liste.Size= new Size(432,308);
+			liste.Location=new Point(x,y);
 			// Shift and Ctrl clicks select several races at once.
-			cb.SelectionMode=SelectionMode.MultiExtended;
-			return cb;
+			liste.SelectionMode=SelectionMode.MultiExtended;
+			return liste;
 		}
 
 		/// <summary>
 		/// Items are appended, so a second call on the same list adds all twelve races again.
 		/// </summary>
-		public void modifierListBox(ListBox combo)
+		public void modifierListBox(ListBox liste)
 		{
-			combo.BeginUpdate();
-			combo.Items.Add("Elfes de Bois");
-			combo.Items.Add("Elfes Noir");
-			combo.Items.Add("Orcs");
-			combo.Items.Add("Nobles");
-			combo.Items.Add("Barbares");
-			combo.Items.Add("Undead");
-			combo.Items.Add("Anges");
-			combo.Items.Add("Atlantes");
-			combo.Items.Add("Demons");
-			combo.Items.Add("Nains");
-			combo.Items.Add("Petites Gens");
-			combo.Items.Add("Goblins");
-			combo.EndUpdate();
+			liste.BeginUpdate();
+			liste.Items.Add("Elfes de Bois");
+			liste.Items.Add("Elfes Noir");
+			liste.Items.Add("Orcs");
+			liste.Items.Add("Nobles");
+			liste.Items.Add("Barbares");
+			liste.Items.Add("Undead");
+			liste.Items.Add("Anges");
+			liste.Items.Add("Atlantes");
+			liste.Items.Add("Demons");
+			liste.Items.Add("Nains");
+			liste.Items.Add("Petites Gens");
+			liste.Items.Add("Goblins");
+			liste.EndUpdate();
 		}
 	}
 }
