@@ -784,7 +784,7 @@ namespace BahagonArmee
 				menuItemReset_Click(sender,e);
 				if(!reponse)
 				{
-					bool test = false;
+					bool defenseLue = false;
 					nom = openFileDialog1.FileName;
 					resetAtt();
 					resetDef();
@@ -796,21 +796,19 @@ namespace BahagonArmee
 					try
 					{
 						doc.Load(nom);
-						string toto;
 						// Children of the root alternate between defence and attack, as written by
 						// toXml. Each holds "archers melee flyers total" separated by spaces. A
 						// third child would overwrite the defence values.
 						foreach(XmlNode node in doc.LastChild.ChildNodes)
 						{
-							toto = node.FirstChild.Value;
-							string[] value = toto.Split(' ');
-							if(!test)
+							string[] value = node.FirstChild.Value.Split(' ');
+							if(!defenseLue)
 							{
 								totADef = double.Parse(value[0]);
 								totMDef = double.Parse(value[1]);
 								totVDef = double.Parse(value[2]);
 								valTotDef = int.Parse(value[3]);
-								test = true;
+								defenseLue = true;
 								ValeurTotaleDef.Text = valTotDef.ToString();
 							}
 							else
@@ -819,7 +817,7 @@ namespace BahagonArmee
 								totMAtt = double.Parse(value[1]);
 								totVAtt = double.Parse(value[2]);
 								valTotAtt = int.Parse(value[3]);
-								test = false;
+								defenseLue = false;
 								ValeurTotaleAtt.Text = valTotAtt.ToString();
 							}
 						}
